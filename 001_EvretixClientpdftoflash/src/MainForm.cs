@@ -73,6 +73,7 @@ namespace Evretix.Client.pdftoflash
             this.Icon = Icon.FromHandle(PdfView.ExtractIcon(0, Application.ExecutablePath, 0));
 
 			//为表格准备数据
+			bsMaster.DataMember = dtList.TableName;	// Mono binds the member before EndInit adds the table
 			dataGridViewC1.DataSource = bsMaster;
 
             //添加默认输出路径
@@ -1487,7 +1488,7 @@ namespace Evretix.Client.pdftoflash
             myOpenFileDialog.Filter = "PDF Files(*.pdf)|*.pdf";
             if (myOpenFileDialog.ShowDialog() == DialogResult.OK)
             {
-                SelectFilePath = myOpenFileDialog.FileNames[0].ToString().Remove(myOpenFileDialog.FileNames[0].ToString().LastIndexOf('\\'));
+                SelectFilePath = myOpenFileDialog.FileNames[0].ToString().Remove(myOpenFileDialog.FileNames[0].ToString().LastIndexOf(Path.DirectorySeparatorChar));
                 for (int i = 0; i < myOpenFileDialog.FileNames.Length; ++i)
                 {
                     int tmp = myOpenFileDialog.FileNames[i].ToString().IndexOf("'");

@@ -4,7 +4,6 @@ using PublicUntility;
 using System.Windows.Forms;
 using System.Web.Security;
 
-using DRM.Controls;
 using Evretix.Controls;
 
 namespace Evretix.Client.pdftoflash

@@ -4,7 +4,6 @@ using PublicUntility;
 using System.Drawing;
 using System.Web.Security;
 
-using DRM.Controls;
 using Evretix.Controls;
 using System.Windows.Forms;
 using System.Diagnostics;
