@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Windows.Forms;
 using Evretix.Client.pdftoflash;
@@ -23,6 +24,46 @@ public class AddFileTests
         Assert.Equal(3, row.Cells["CTotalPages"].Value);
         Assert.Equal("All", row.Cells["CSelectPages"].Value);
         Assert.Equal(ParamLists.GetSize(new FileInfo(pdf).Length), row.Cells["CSize"].Value);
+        main.Dispose();
+    }
+
+    [Fact]
+    public void RefusesBadNamesFilesAddedTwiceAndFilesThatAreNotPdf()
+    {
+        string pdf = Pdf.Make(1);
+        string quoted = Pdf.Make(1, "it's");
+        string text = Path.Combine(App.Root, Guid.NewGuid().ToString("N") + ".pdf");
+        File.WriteAllText(text, "not a pdf");
+        MainForm main = App.Main();
+        App.AddFile(main, pdf);
+        App.AddFile(main, pdf, Ui.Msg("Confirm"));
+        Assert.Contains("Same pdf file was added.", Ui.LastMessage);
+        App.AddFile(main, quoted, Ui.Msg("Confirm"));
+        Assert.Contains("Filename invalid", Ui.LastMessage);
+        Assert.Contains("it's.pdf", Ui.LastMessage);
+        App.AddFile(main, text, Ui.Msg("Confirm"));
+        Assert.Contains("Couldn't open the PDF file", Ui.LastMessage);
+        Assert.Equal(1, App.Grid(main).Rows.Count);
+        main.Dispose();
+    }
+
+    [Fact]
+    public void PasswordWindowUnlocksAnEncryptedPdf()
+    {
+        string pdf = Pdf.Encrypted(4, "secret");
+        MainForm main = App.Main();
+        Func<string, Func<Form, Action>> type = text => Ui.On<PassWorldFrm>(f =>
+        {
+            Ui.Get<TextBox>(f, "PassWorld_Edt").Text = text;
+            Ui.Click(Ui.Get<Control>(f, "Ok_Btn"));
+        });
+        App.AddFile(main, pdf, type(""), Ui.Msg("Confirm"), type("wrong"), Ui.Msg("Confirm"), type("secret"));
+        Assert.Equal("Enter the PDF password.", Ui.Messages[Ui.Messages.Count - 2]);
+        Assert.StartsWith("PDF file password is incorrect", Ui.LastMessage);
+        DataGridViewRow row = App.Grid(main).Rows[0];
+        Assert.Equal("UnLock", row.Cells["State"].Value);
+        Assert.Equal(4, row.Cells["CTotalPages"].Value);
+        Assert.Equal("secret", ParamLists.dicPDFPWD[pdf]);
         main.Dispose();
     }
 }

@@ -89,6 +89,11 @@ static class Ui
         typeof(Control).GetMethod("OnClick", All).Invoke(control, new object[] { EventArgs.Empty });
     }
 
+    public static void Click(ToolStripItem item)
+    {
+        item.PerformClick();
+    }
+
     public static T Get<T>(object target, string field)
     {
         return (T)target.GetType().GetField(field, All).GetValue(target);

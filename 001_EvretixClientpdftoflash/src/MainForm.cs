@@ -1222,7 +1222,7 @@ namespace Evretix.Client.pdftoflash
 
         private void Purchase_IB_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start(BuyInfo.getBuyNowUrl(true));
+            System.Diagnostics.Process.Start("Iexplore.exe", BuyInfo.getBuyNowUrl(true));
         }    
         #endregion
 
@@ -1852,7 +1852,7 @@ namespace Evretix.Client.pdftoflash
 
         private void OpenOutPath_Btn_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start(OutputPath_Edt.Text);
+            System.Diagnostics.Process.Start("explorer.exe", Path.GetFullPath(OutputPath_Edt.Text));
         }
 
         private void OpenDir_Btn_Click(object sender, EventArgs e)
@@ -1997,7 +1997,7 @@ namespace Evretix.Client.pdftoflash
                 return;
             }
 
-            Process pc = System.Diagnostics.Process.Start(dataGridViewC1.CurrentRow.Cells["CFileName"].Value.ToString());
+            Process pc = System.Diagnostics.Process.Start("explorer.exe", dataGridViewC1.CurrentRow.Cells["CFileName"].Value.ToString());
             if (pc != null)
             {
                 pc.WaitForExit();
