@@ -1137,6 +1137,7 @@ namespace Evretix.Client.pdftoflash
         //退出程序
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            isClickBox = true;	// as the close button: Environment.Exit in FormClosing hangs under Mono
             if (MsgBox.Show("Information", "\n\r\n\rAre you sure to quit the program?", MsgBtn.YesNo, MsgPicBox.Question))
             {
                 try

@@ -169,6 +169,11 @@ namespace Evretix.Client.pdftoflash {
             foreach (Process p in Process.GetProcessesByName(curProc.ProcessName)) {
                 if (p.Id != curProc.Id) return true;
             }
+            // Mono names the other copies after the runtime; their command line names the program.
+            foreach (Process p in Process.GetProcesses()) {
+                string cmdline = "/proc/" + p.Id + "/cmdline";
+                if (p.Id != curProc.Id && File.Exists(cmdline) && File.ReadAllText(cmdline).Contains(Path.GetFileName(Application.ExecutablePath) + "\0")) return true;
+            }
             return false;
         }
     }
