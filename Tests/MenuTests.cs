@@ -28,11 +28,8 @@ public class MenuTests
         Menu("supportToolStripMenuItem1");
         Menu("homepageToolStripMenuItem");
         Menu("toolStripMenuItem1");
-        Ui.Pump(() => App.StubLogText.Contains(BuyInfo.getBuyNowUrl(true)));
-        string log = App.StubLogText;
-        Assert.Contains("open " + ReleaseInfo.ProductHelp, log);
-        Assert.Contains("open " + ReleaseInfo.SupportURL, log);
-        Assert.Contains("open " + ReleaseInfo.ProductPage, log);
+        string[] pages = { BuyInfo.getBuyNowUrl(true), ReleaseInfo.ProductHelp, ReleaseInfo.SupportURL, ReleaseInfo.ProductPage };
+        Ui.Pump(() => pages.All(page => App.StubLogText.Contains("open " + page + "\n")));
         main.Dispose();
     }
 

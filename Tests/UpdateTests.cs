@@ -35,8 +35,7 @@ public class UpdateTests : IDisposable
     {
         Feed("9.0.0");
         Ui.Call(main, "UpdateProduct");
-        Ui.Pump(() => App.StubLogText.Contains("DRM.Update.exe"));
-        Assert.Contains("ServerVersion= 9.0.0", App.StubLogText);
+        Ui.Pump(() => App.StubLogText.Contains("ServerVersion= 9.0.0"));
         Assert.Contains("ServerFileName= setup-9.0.0.exe", App.StubLogText);
         Assert.Contains("Version= " + ReleaseInfo.Version, App.StubLogText);
     }

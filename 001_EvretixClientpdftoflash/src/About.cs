@@ -22,7 +22,7 @@ namespace Evretix.Client.pdftoflash
             Name = "About";
             Text = "About";
             ClientSize = new Size(320, 170);
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             Product_Label.Name = "Product_Label";
             Product_Label.Text = ReleaseInfo.CompanyName + " " + ReleaseInfo.ProductName;
             Product_Label.SetBounds(20, 25, 280, 20);
