@@ -142,7 +142,7 @@ public class StartTests : IDisposable
             .First(w => Xdo("getwindowgeometry " + w).Contains("Geometry: 1") && !Xdo("getwindowgeometry " + w).Contains("x1024"));
         string size = Xdo("getwindowgeometry " + menu).Split(new[] { "Geometry: " }, StringSplitOptions.None)[1];
         Xdo("mousemove --window " + menu + " 30 " + (int.Parse(size.Split('x')[1]) - 14) + " click 1");
-        Click(Window("Information"), 304, 143, 360);
+        Click(Window("Information"), 214, 143, 360);
         Assert.True(program.WaitForExit(20000));
         Assert.False(Directory.Exists(work));
     }
@@ -167,10 +167,10 @@ public class StartTests : IDisposable
     {
         Process program = Start();
         string main = Trial();
-        Click(ClickFor("Information", main, 549, 22, 600), 214, 143, 360);
+        Click(ClickFor("Information", main, 549, 22, 600), 304, 143, 360);
         System.Threading.Thread.Sleep(1000);
         Assert.False(program.HasExited);
-        Click(ClickFor("Information", main, 549, 22, 600), 304, 143, 360);
+        Click(ClickFor("Information", main, 549, 22, 600), 214, 143, 360);
         Assert.True(program.WaitForExit(20000));
         Assert.False(Directory.Exists(work));
     }

@@ -56,6 +56,8 @@ namespace Evretix.Client.pdftoflash
             Cancel_Btn.Click += new EventHandler(Cancel_Btn_Click);
             pic_main.Controls.AddRange(new Control[] { PageFlip_Rdo, Slide_Rdo, Property_Grid, ApplyAll_Chk, Ok_Btn, Cancel_Btn });
             FaceOption.LoadFaceForControl(this);
+            // The grid's image picker copies the chosen image into this folder.
+            Directory.CreateDirectory(ParamLists.PageFlipViewImagePath);
         }
 
         private void Viewer_CheckedChanged(object sender, EventArgs e)

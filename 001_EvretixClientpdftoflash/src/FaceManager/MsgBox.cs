@@ -74,7 +74,11 @@ namespace DRM.FaceManager
             button.Name = caption + "_Btn";
             button.Text = caption;
             button.DialogResult = result;
-            button.SetBounds(ClientSize.Width - 90 * (Controls.Count - 1) - 6, 130, 80, 26);
+            foreach (Control other in Controls)
+            {
+                if (other is Button) other.Left -= 90;
+            }
+            button.SetBounds(ClientSize.Width - 96, 130, 80, 26);
             Controls.Add(button);
             if (AcceptButton == null) AcceptButton = button;
         }
