@@ -30,7 +30,11 @@ public class StartTests : IDisposable
 
     public void Dispose()
     {
-        foreach (Process process in Enumerable.Reverse(started).Where(p => !p.HasExited)) process.Kill();
+        foreach (Process process in Enumerable.Reverse(started).Where(p => !p.HasExited))
+        {
+            process.Kill();
+            process.WaitForExit();
+        }
     }
 
     private Process Launch(string program, string args)
