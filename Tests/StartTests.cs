@@ -140,10 +140,21 @@ public class StartTests : IDisposable
     public void ExitAsksFirstThenRemovesTheWorkFolderAndEnds()
     {
         Process program = Start();
-        Click(Trial(), 416, 22, 600);
-        System.Threading.Thread.Sleep(1000);
-        string menu = Xdo("search --onlyvisible --maxdepth 1 --name \"^$\"").Split('\n')
-            .First(w => Xdo("getwindowgeometry " + w).Contains("Geometry: 1") && !Xdo("getwindowgeometry " + w).Contains("x1024"));
+        string main = Trial();
+        string menu = null;
+        for (int i = 0; i < 5 && menu == null; i++)
+        {
+            // Right of the Menu button's middle: the centred "- Unregistered" title can cover its left half.
+            Click(main, 430, 22, 600);
+            Stopwatch watch = Stopwatch.StartNew();
+            while (menu == null && watch.ElapsedMilliseconds < 5000)
+            {
+                System.Threading.Thread.Sleep(200);
+                menu = Xdo("search --onlyvisible --maxdepth 1 --name \"^$\"").Split('\n')
+                    .FirstOrDefault(w => Xdo("getwindowgeometry " + w).Contains("Geometry: 1") && !Xdo("getwindowgeometry " + w).Contains("x1024"));
+            }
+        }
+        Assert.NotNull(menu);
         string size = Xdo("getwindowgeometry " + menu).Split(new[] { "Geometry: " }, StringSplitOptions.None)[1];
         Xdo("mousemove --window " + menu + " 30 " + (int.Parse(size.Split('x')[1]) - 14) + " click 1");
         Click(Window("Information"), 214, 143, 360);
