@@ -1,5 +1,7 @@
 using System;
+using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Evretix.Client.pdftoflash;
 using Xunit;
@@ -43,6 +45,16 @@ public class AddFileTests
         Assert.Contains("it's.pdf", Ui.LastMessage);
         App.AddFile(main, text, Ui.Msg("Confirm"));
         Assert.Contains("Couldn't open the PDF file", Ui.LastMessage);
+        // Chosen together, the three refusals make one message; every line of it shows above the button.
+        bool fits = false;
+        App.AddFile(main, string.Join(" ", new[] { quoted, pdf, text }.Select(f => "\"" + Path.GetFileName(f) + "\"")), f => f.Name != "MsgBox" ? null : (Action)(() =>
+        {
+            Control label = f.Controls["Message_Lab"];
+            fits = label.GetPreferredSize(new Size(label.Width, 0)).Height <= label.Height && f.Controls["Confirm_Btn"].Top >= label.Bottom && f.Controls["Confirm_Btn"].Bottom <= f.ClientSize.Height;
+            Ui.Msg("Confirm")(f)();
+        }));
+        Assert.Contains("it's.pdf\n\nSame pdf file was added.", Ui.LastMessage);
+        Assert.True(fits);
         Assert.Equal(1, App.Grid(main).Rows.Count);
         main.Dispose();
     }

@@ -46,6 +46,8 @@ namespace DRM.FaceManager
             label.Name = "Message_Lab";
             label.Text = text.Replace("\n\r", "\n").Replace("\r\n", "\n").Replace('\r', '\n').Trim('\n');
             label.SetBounds(60, 16, 285, 100);
+            label.Height = System.Math.Max(100, label.GetPreferredSize(new Size(285, 0)).Height);
+            ClientSize = new Size(360, label.Bottom + 54);
             Controls.Add(pic);
             Controls.Add(label);
             switch (buttons)
@@ -78,7 +80,7 @@ namespace DRM.FaceManager
             {
                 if (other is Button) other.Left -= 90;
             }
-            button.SetBounds(ClientSize.Width - 96, 130, 80, 26);
+            button.SetBounds(ClientSize.Width - 96, ClientSize.Height - 40, 80, 26);
             Controls.Add(button);
             if (AcceptButton == null) AcceptButton = button;
         }
