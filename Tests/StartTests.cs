@@ -144,8 +144,7 @@ public class StartTests : IDisposable
         string menu = null;
         for (int i = 0; i < 5 && menu == null; i++)
         {
-            // Right of the Menu button's middle: the centred "- Unregistered" title can cover its left half.
-            Click(main, 430, 22, 600);
+            Click(main, 398, 22, 600);
             Stopwatch watch = Stopwatch.StartNew();
             while (menu == null && watch.ElapsedMilliseconds < 5000)
             {

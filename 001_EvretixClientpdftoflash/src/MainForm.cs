@@ -99,7 +99,6 @@ namespace Evretix.Client.pdftoflash
         /// </summary>
         private void SetControlParent()
         {
-            Title_Label.Parent = this.pic_main;
             MainClose_Btn.Parent = this.pic_main;
             MainMenu_Btn.Parent = this.pic_main;
             Mini_Btn.Parent = this.pic_main;
@@ -115,6 +114,7 @@ namespace Evretix.Client.pdftoflash
             Turn_Btn.Parent = this.pic_main;
 			ShowSoft_PicBox.Parent = this.pic_main;
             About_Btn.Parent = this.pic_main;
+            Title_Label.Parent = this.pic_main;
         }
 		#endregion
 
