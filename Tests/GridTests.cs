@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -59,8 +60,16 @@ public class GridTests
         App.AddFile(main, first);
         App.AddFile(main, second);
         grid.CurrentCell = grid.Rows[0].Cells[3];
+        // A viewer stays open until it is closed; this one closes itself after five seconds.
+        string viewer = Directory.CreateDirectory(Path.Combine(App.Root, "viewer")).FullName;
+        File.WriteAllText(Path.Combine(viewer, "explorer.exe"), "#!/bin/sh\necho \"open $*\" >> \"$EVRETIX_STUB_LOG\"\nsleep 5\ntouch \"$0.closed\"\n");
+        Process.Start("chmod", "+x " + viewer + "/explorer.exe").WaitForExit();
+        string path = Environment.GetEnvironmentVariable("PATH");
+        Environment.SetEnvironmentVariable("PATH", viewer + ":" + path);
         Ui.Click(Ui.Get<ToolStripMenuItem>(main, "openToolStripMenuItem"));
-        Assert.Contains("open " + first, App.StubLogText);
+        Environment.SetEnvironmentVariable("PATH", path);
+        Assert.False(File.Exists(viewer + "/explorer.exe.closed"));
+        Ui.Pump(() => App.StubLogText.Contains("open " + first));
         Ui.Click(Ui.Get<ToolStripMenuItem>(main, "toolStripMenuItem3"));
         Assert.Equal(second, grid.Rows.Cast<DataGridViewRow>().Single().Cells["CFileName"].Value);
         Ui.Click(Ui.Get<ToolStripMenuItem>(main, "clearAllToolStripMenuItem"));

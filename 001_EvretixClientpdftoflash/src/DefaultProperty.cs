@@ -121,7 +121,7 @@ namespace Evretix.Client.pdftoflash
             // The buffer only holds a blank structure for createGroupOption to start from; the
             // returned pointer, not this buffer, is the one that gets written back at the end.
             IntPtr optionPtr = Marshal.AllocHGlobal(Marshal.SizeOf(option));
-            Marshal.StructureToPtr(option, optionPtr, true);
+            Marshal.StructureToPtr(option, optionPtr, false);
             IntPtr groupOption = PdfView.createGroupOption(ref optionPtr);
             // Edits below change only this managed copy until it is marshalled back to
             // groupOption.
@@ -134,7 +134,7 @@ namespace Evretix.Client.pdftoflash
             PdfView.FPMUIGenerateOption generateOption;
             generateOption = new PdfView.FPMUIGenerateOption();
             IntPtr genOptionPtr = Marshal.AllocHGlobal(Marshal.SizeOf(generateOption));
-            Marshal.StructureToPtr(generateOption, genOptionPtr, true);
+            Marshal.StructureToPtr(generateOption, genOptionPtr, false);
             IntPtr genOption = PdfView.createGenerateOption(ref genOptionPtr);
             PdfView.FPMUIGenerateOption FPM_UI_Generate =
                 ((PdfView.FPMUIGenerateOption)(Marshal.PtrToStructure(genOption,
@@ -392,7 +392,7 @@ namespace Evretix.Client.pdftoflash
              PdfView.FPMUIPageFlipOption pageflowOption;
              pageflowOption = new PdfView.FPMUIPageFlipOption();
              IntPtr pageflowViewerOptionPtr = Marshal.AllocHGlobal(Marshal.SizeOf(pageflowOption));
-             Marshal.StructureToPtr(pageflowOption, pageflowViewerOptionPtr, true);
+             Marshal.StructureToPtr(pageflowOption, pageflowViewerOptionPtr, false);
 
             // FPMUIPageflipOption 
              IntPtr pageflowViewerOption = PdfView.createPageFlipViewerOption(pageflowViewerOptionPtr);
@@ -403,10 +403,7 @@ namespace Evretix.Client.pdftoflash
              // matches the book's stage colour.
              string color = ColorTranslator.ToHtml(Color.FromArgb(PageFlipViewOption.outerBackgroundR, PageFlipViewOption.outerBackgroundG, PageFlipViewOption.outerBackgroundB));
              string[] targetDir_arr = { ParamLists.Convert, "\\", Path.GetFileNameWithoutExtension(CurrentPreviewPDF.filePath), "_", "" };
-             // "hh" is a 12-hour clock with no AM/PM marker, so 09:00 and 21:00 on the same day
-             // give the same name; the copies below overwrite existing files, so a clash reuses
-             // that folder.
-             targetDir_arr[4] = DateTime.Now.ToString("yyyy-MM-dd hhmmss");
+             targetDir_arr[4] = DateTime.Now.ToString("yyyy-MM-dd HHmmss");
              string targetDir = string.Concat(targetDir_arr);
 
 
@@ -536,7 +533,7 @@ namespace Evretix.Client.pdftoflash
              PdfView.FPMUIPDFOption pdfOption;
              pdfOption = new PdfView.FPMUIPDFOption();
              IntPtr pdfOptionPtr = Marshal.AllocHGlobal(Marshal.SizeOf(pdfOption));
-             Marshal.StructureToPtr(pdfOption, pdfOptionPtr, true);
+             Marshal.StructureToPtr(pdfOption, pdfOptionPtr, false);
              // The group's array of PDF options has 120 slots; only slot 0 is filled because
              // pdfNum is 1.
              IntPtr[] pdf = new IntPtr[120];

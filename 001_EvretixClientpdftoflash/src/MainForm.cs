@@ -1146,9 +1146,9 @@ namespace Evretix.Client.pdftoflash
                     {
                         ParamLists.DeleteFolder(Path.GetTempPath() + @"\" + ReleaseInfo.CompanyName + @"\" + ReleaseInfo.ProductName);
                     }
-                    Application.Exit();
                 }
                 catch { }
+                Application.Exit();
             }
         }
 
@@ -1212,6 +1212,7 @@ namespace Evretix.Client.pdftoflash
                     if (prc.ProcessName == System.Diagnostics.Process.GetCurrentProcess().ProcessName)
                     {
                         CallUpdateExe();
+                        break;
                     }
                 }
             }
@@ -1356,7 +1357,7 @@ namespace Evretix.Client.pdftoflash
                     string outputname = Path.GetFileNameWithoutExtension(ParamLists.listPDFInfo[j].filePath).ToString().Replace(" ", "") + @".swf";
                     if (pdfGroup.isPageFilp)
                     {
-                        string dirName = ParamLists.PageFlipViewPath + @"\" + Path.GetFileNameWithoutExtension(ParamLists.listPDFInfo[j].filePath) + "_" + DateTime.Now.ToString("yyyy-MM-dd hhmmss");
+                        string dirName = ParamLists.PageFlipViewPath + @"\" + Path.GetFileNameWithoutExtension(ParamLists.listPDFInfo[j].filePath) + "_" + DateTime.Now.ToString("yyyy-MM-dd HHmmss");
                         //拷贝文件夹
                         ParamLists.CopyDirectory(new DirectoryInfo(strOutDirPath), new DirectoryInfo(dirName));
                         //获取包装参数
@@ -1384,7 +1385,7 @@ namespace Evretix.Client.pdftoflash
                     else
                     {
                         string dirName = ParamLists.SlideViewerPath + @"\" + Path.GetFileNameWithoutExtension(ParamLists.listPDFInfo[j].filePath)
-                                         + "_" + DateTime.Now.ToString("yyyy-MM-dd hhmmss");
+                                         + "_" + DateTime.Now.ToString("yyyy-MM-dd HHmmss");
                         ParamLists.CopyDirectory(new DirectoryInfo(strOutDirPath), new DirectoryInfo(dirName));
                         PdfView.FPMUIViewerOption viewoption = (PdfView.FPMUIViewerOption)Marshal.PtrToStructure(
                             pdfGroup.GroupOption.slideOption, typeof(PdfView.FPMUIViewerOption));
@@ -1584,6 +1585,7 @@ namespace Evretix.Client.pdftoflash
                             dsData.AcceptChanges();
                         }
                     }
+                    Marshal.FreeHGlobal(pathPtr);
                 }
             }
 
@@ -1917,7 +1919,10 @@ namespace Evretix.Client.pdftoflash
                             {
                                 pionline.Y = pageMaxNum;
                             }
-                            lstPagesNumber.Add(pionline);
+                            if (pionline.X <= pageMaxNum)
+                            {
+                                lstPagesNumber.Add(pionline);
+                            }
                         }
                     }
                     else
@@ -2001,7 +2006,7 @@ namespace Evretix.Client.pdftoflash
             Process pc = System.Diagnostics.Process.Start("explorer.exe", dataGridViewC1.CurrentRow.Cells["CFileName"].Value.ToString());
             if (pc != null)
             {
-                pc.WaitForExit();
+                pc.Dispose();
             }
         }
 

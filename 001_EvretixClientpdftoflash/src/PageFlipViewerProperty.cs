@@ -429,7 +429,7 @@ namespace Evretix.Client.pdftoflash
         [Category("Layout Options")]
         [DisplayName("Book Size")]
         [Description("Book Size")]
-        [DefaultValue(0)]
+        [DefaultValue(0f)]
         public float BookSize
         {
             get { return bookSize; }
@@ -454,7 +454,7 @@ namespace Evretix.Client.pdftoflash
         [Category("Layout Options")]
         [DisplayName("Window Size")]
         [Description("Window Size")]
-        [DefaultValue(0)]
+        [DefaultValue(0f)]
         public float WindowSize
         {
             get { return windowSize; }

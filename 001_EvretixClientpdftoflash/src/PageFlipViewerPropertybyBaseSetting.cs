@@ -227,7 +227,7 @@ namespace Evretix.Client.pdftoflash
         private float bookSize;
 
         [Description("Book Size"),
-         DefaultValue(0), Category("Layout Options"),
+         DefaultValue(0f), Category("Layout Options"),
           DisplayName("Book Size")]
         public float BookSize
         {
@@ -246,7 +246,7 @@ namespace Evretix.Client.pdftoflash
 
         private float windowSize;
         [Description("Window Size"),
-         DefaultValue(0), Category("Layout Options"),
+         DefaultValue(0f), Category("Layout Options"),
           DisplayName("Window Size")]
         public float WindowSize
         {

@@ -98,6 +98,8 @@ namespace Evretix.Client.pdftoflash
             int checkResult = PdfView.checkEncryption(cptrd, Cptrps, Cptrps);//检查PDF是否要密码
             if (checkResult != 0)
             {
+                Marshal.FreeHGlobal(cptrd);
+                Marshal.FreeHGlobal(Cptrps);
                 MsgBox.Show("Information", "\r\n\r\nPDF file password is incorrect\rplease re-enter.", ShowMessage.MsgBtn.Confirm, ShowMessage.MsgPicBox.Warning);
                 return;
             }
@@ -106,6 +108,8 @@ namespace Evretix.Client.pdftoflash
             ParamLists.isCheckPdfPwd = true;
 
             ParamLists.EncryPDFPagesCount = PdfView.getPdfPage(cptrd, Cptrps, Cptrps);
+            Marshal.FreeHGlobal(cptrd);
+            Marshal.FreeHGlobal(Cptrps);
             if (ParamLists.dicPDFPWD.Count > 0)
             {
                 // Removing and adding the same key leaves the count unchanged, so each pass just

@@ -63,10 +63,6 @@ namespace Evretix.Client.pdftoflash
         /// or that either is positive.
         /// </summary>
         private float zoomMin = 0.2f;
-        /// <summary>
-        /// The initialiser is 3 while the ZoomMax attribute says 2, so a PropertyGrid shows the
-        /// untouched value as changed from default and "Reset" sets it to 2.
-        /// </summary>
         private float zoomMax = 3f;
 
         #region Set properties
@@ -246,7 +242,7 @@ namespace Evretix.Client.pdftoflash
         [System.ComponentModel.Category("Skin setting")]
         [System.ComponentModel.Description("Zoom min")]
         [System.ComponentModel.DisplayName("Zoom Min")]
-        [System.ComponentModel.DefaultValue(0.2)]
+        [System.ComponentModel.DefaultValue(0.2f)]
         public float ZoomMin
         {
             get { return this.zoomMin; }
@@ -256,7 +252,7 @@ namespace Evretix.Client.pdftoflash
         [System.ComponentModel.Category("Skin setting")]
         [System.ComponentModel.Description("Zoom max")]
         [System.ComponentModel.DisplayName("Zoom Max")]
-        [System.ComponentModel.DefaultValue(2)]
+        [System.ComponentModel.DefaultValue(3f)]
         public float ZoomMax
         {
             get { return this.zoomMax; }
