@@ -171,10 +171,12 @@ namespace PublicUntility
             {
                 IFormatter formatter = new BinaryFormatter();
                 formatter.Binder = new SettingsBinder();
-                Stream stream = new FileStream(UserSteFilePath, FileMode.Open, FileAccess.Read, FileShare.Read);
-                TSysSetInfo tmpSteInfo = (TSysSetInfo)formatter.Deserialize(stream);
-                SysUserSetInfo = tmpSteInfo;
-                stream.Close();
+                using (Stream stream = new FileStream(UserSteFilePath, FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
+                    TSysSetInfo tmpSteInfo = (TSysSetInfo)formatter.Deserialize(stream);
+                    SysUserSetInfo = tmpSteInfo;
+                    stream.Close();
+                }
                 return;
             }
 

@@ -157,8 +157,8 @@ namespace PublicUntility
 
                 //检查是否存在更新的文件更新
                 WebRequest webReq = WebRequest.Create(UpdateXMLUrl);
-                WebResponse webRes = webReq.GetResponse();
-                if (webRes.ContentLength > 0)
+                using (WebResponse webRes = webReq.GetResponse())
+                if (webRes.ContentLength != 0)
                 {
                     try
                     {
@@ -192,8 +192,9 @@ namespace PublicUntility
             }
             try
             {
-                WebClient client = new WebClient();
-                if (client.OpenRead(UpdateXMLUrl).CanRead)
+                using (WebClient client = new WebClient())
+                using (Stream updateList = client.OpenRead(UpdateXMLUrl))
+                if (updateList.CanRead)
                 {
                     IsPingUpdateUrl = true;
                     XElement file = XElement.Load(UpdateXMLUrl);
@@ -236,7 +237,7 @@ namespace PublicUntility
             }
             if (!string.IsNullOrEmpty(SysUp.AutoVersion))
             {
-                if (SysUp.AutoVersion.Trim().CompareTo(SysUp.UpdateVersion.Trim()) > 0 && IsPingUpdateUrl)//UpdateVersion程序当前版本号,autoVersionUpdatelist.xml取到的版本号
+                if (new Version(SysUp.AutoVersion.Trim()).CompareTo(new Version(SysUp.UpdateVersion.Trim())) > 0 && IsPingUpdateUrl)//UpdateVersion程序当前版本号,autoVersionUpdatelist.xml取到的版本号
                 {
 
                     isUpdate = true;
