@@ -284,7 +284,7 @@ namespace Evretix.Client.pdftoflash
         }
 
         //关闭窗口
-        private void imageButton2_Click(object sender, EventArgs e)
+        private void Close_IB_Click(object sender, EventArgs e)
         {
             // The close button behaves as Trial rather than closing the form directly.
             FreeTrail_Btn_Click(null, null);

@@ -216,7 +216,7 @@ namespace Evretix.Client.pdftoflash
           this.Close_IB.Size = new System.Drawing.Size(57, 20);
           this.Close_IB.TabIndex = 54;
           this.Close_IB.TextMove = true;
-          this.Close_IB.Click += new System.EventHandler(this.imageButton2_Click);
+          this.Close_IB.Click += new System.EventHandler(this.Close_IB_Click);
           // 
           // Register_IB
           // 
