@@ -142,7 +142,7 @@ namespace Evretix.Client.pdftoflash
             // The generate option records its owning group by pointer, so the group must be
             // created first.
             FPM_UI_Generate.groupOption = groupOption;
-             FPM_UI_Generate.swfType=2;//Create the SWF type
+             FPM_UI_Generate.swfType=PdfView.NativeConstants.SWFTYPE_EXTERNALPDF;//Create the SWF type
             FPM_UI_Generate.isGenerateHTML=1;//Whether to create HTML file
              FPM_UI_Generate.isGenerateThumbnail=1;//Whether to create a thumbnail file
              FPM_UI_Generate.isEmbedSlide=0;//Whether the thumbnail SWF embedded format
@@ -536,7 +536,7 @@ namespace Evretix.Client.pdftoflash
              Marshal.StructureToPtr(pdfOption, pdfOptionPtr, false);
              // The group's array of PDF options has 120 slots; only slot 0 is filled because
              // pdfNum is 1.
-             IntPtr[] pdf = new IntPtr[120];
+             IntPtr[] pdf = new IntPtr[PdfView.NativeConstants.MAX_SLIDER];
          
              #region "创建 FPMUIPDFOption"
              //create FPMUIPDFOption
@@ -585,7 +585,7 @@ namespace Evretix.Client.pdftoflash
                  // option is set.
                  FPMUI_PDFGroup.slideOption =IntPtr.Zero ;
                  FPMUI_PDFGroup.pageFlipOption=pageflowViewerOption;
-                 FPMUI_PDFGroup.viewerType=2;
+                 FPMUI_PDFGroup.viewerType=PdfView.NativeConstants.VIEWER_TYPE_PAGEFLIP;
                 // Writing the group back last means its native copy holds pointers to all the
                 // options that are already complete.
                 Marshal.StructureToPtr(FPMUI_PDFGroup, groupOption, true);

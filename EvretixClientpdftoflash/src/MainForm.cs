@@ -1413,7 +1413,7 @@ namespace Evretix.Client.pdftoflash
                     PdfView.FPMUIPDFOption pdf_option = new PdfView.FPMUIPDFOption();
                     IntPtr PDF_OptionPtr = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(PdfView.FPMUIPDFOption)));
                     Marshal.StructureToPtr(pdf_option, PDF_OptionPtr, true);
-                    IntPtr[] paArray = new IntPtr[120];
+                    IntPtr[] paArray = new IntPtr[PdfView.NativeConstants.MAX_SLIDER];
                     IntPtr pdfOptions = PdfView.createPDFOption(ParamLists.getPtrGroupOption, ref PDF_OptionPtr);
                     pdf_option = (PdfView.FPMUIPDFOption)Marshal.PtrToStructure(pdfOptions, typeof(PdfView.FPMUIPDFOption));
                     pdf_option.pdfFilename = ParamLists.listPDFInfo[j].filePath;
@@ -1517,22 +1517,22 @@ namespace Evretix.Client.pdftoflash
                     bool isNeedPWD = false;
                     switch (nFlags)
                     {
-                        case 1:
+                        case PdfView.NativeConstants.errOpenFile:
                             lstFileName.Add(Path.GetFileName(myOpenFileDialog.FileNames[i].ToString()));
                             needAddfile = false;
                             isNeedPWD = false;
                             break;
-                        case 10:
+                        case PdfView.NativeConstants.errFileIO:
                             //文件IO 错误
                             lstFileIOName.Add(Path.GetFileName(myOpenFileDialog.FileNames[i].ToString()));
                             needAddfile = false;
                             isNeedPWD = false;
                             break;
-                        case 4: needAddfile = true; isNeedPWD = true;            // 1 Clear文档需输入密码 244;
+                        case PdfView.NativeConstants.errEncrypted: needAddfile = true; isNeedPWD = true;            // 1 Clear文档需输入密码 244;
                             break;
-                        case 0: needAddfile = true; isNeedPWD = false;           // 次文件是一份 加密的文档 其中仅付OwnerPassword授权(无需密码) 246
+                        case PdfView.NativeConstants.errNone: needAddfile = true; isNeedPWD = false;           // 次文件是一份 加密的文档 其中仅付OwnerPassword授权(无需密码) 246
                             break;
-                        case 3:
+                        case PdfView.NativeConstants.errFile:
                             lstFileName.Add(Path.GetFileName(myOpenFileDialog.FileNames[i].ToString()));
                             needAddfile = false;
                             isNeedPWD = false;

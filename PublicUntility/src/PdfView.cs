@@ -32,8 +32,8 @@ namespace PublicUntility
             public const int AS_DECRYPT = 1;
 
             /// <summary>
-            /// Must equal the SizeConst of FPMUIGroupOption.pdfOptions (120); changing one without
-            /// the other shifts every field after that array.
+            /// Length of FPMUIGroupOption.pdfOptions; changing it shifts every field after that
+            /// array.
             /// </summary>
             public const int MAX_SLIDER = 120;
             /// <summary>
@@ -211,7 +211,7 @@ namespace PublicUntility
             /// Fixed inline array of 120 pointer-sized entries. When marshalled it must hold
             /// exactly 120 elements, so allocate it at full length even when fewer PDFs are used.
             /// </summary>
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 120, ArraySubType = UnmanagedType.SysUInt)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = NativeConstants.MAX_SLIDER, ArraySubType = UnmanagedType.SysUInt)]
             public IntPtr[] pdfOptions;
             public int registerType;
             public int isPreview;
