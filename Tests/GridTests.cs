@@ -70,7 +70,7 @@ public class GridTests
         Environment.SetEnvironmentVariable("PATH", path);
         Assert.False(File.Exists(viewer + "/explorer.exe.closed"));
         Ui.Pump(() => App.StubLogText.Contains("open " + first));
-        Ui.Click(Ui.Get<ToolStripMenuItem>(main, "toolStripMenuItem3"));
+        Ui.Click(Ui.Get<ToolStripMenuItem>(main, "deleteToolStripMenuItem"));
         Assert.Equal(second, grid.Rows.Cast<DataGridViewRow>().Single().Cells["CFileName"].Value);
         Ui.Click(Ui.Get<ToolStripMenuItem>(main, "clearAllToolStripMenuItem"));
         Assert.Equal(0, grid.Rows.Count);

@@ -27,7 +27,7 @@ public class MenuTests
         Menu("helpToolStripMenuItem1");
         Menu("supportToolStripMenuItem1");
         Menu("homepageToolStripMenuItem");
-        Menu("toolStripMenuItem1");
+        Menu("purchaseToolStripMenuItem");
         string[] pages = { BuyInfo.getBuyNowUrl(true), ReleaseInfo.ProductHelp, ReleaseInfo.SupportURL, ReleaseInfo.ProductPage };
         Ui.Pump(() => pages.All(page => App.StubLogText.Contains("open " + page + "\n")));
         main.Dispose();

@@ -61,12 +61,12 @@ public class UpdateTests : IDisposable
     {
         Feed(ReleaseInfo.Version);
         Ui.Messages.Clear();
-        Ui.Call(main, "FillDataTable");
+        Ui.Call(main, "CheckUpdateOnLoad");
         Assert.Empty(Ui.Messages);
         Assert.Equal("", App.StubLogText);
 
         Feed("9.0.0");
-        Ui.Call(main, "FillDataTable");
+        Ui.Call(main, "CheckUpdateOnLoad");
         Ui.Pump(() => App.StubLogText.Contains("DRM.Update.exe"));
     }
 }

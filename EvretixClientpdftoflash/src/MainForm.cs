@@ -136,7 +136,7 @@ namespace Evretix.Client.pdftoflash
 
 		private System.ComponentModel.IContainer components;
 
-		private ContextMenuStrip contextMenuStrip1;
+		private ContextMenuStrip mainContextMenuStrip;
 		private ToolStripMenuItem helpToolStripMenuItem;
 		private ToolStripMenuItem helpToolStripMenuItem1;
 		private ToolStripMenuItem supportToolStripMenuItem1;
@@ -145,7 +145,7 @@ namespace Evretix.Client.pdftoflash
 		private ToolStripMenuItem updateProductToolStripMenuItem1;
 		private ToolStripMenuItem aboutToolStripMenuItem1;
 		private ToolStripSeparator toolStripSeparator1;
-		private ToolStripMenuItem toolStripMenuItem1;
+		private ToolStripMenuItem purchaseToolStripMenuItem;
 		public ToolStripMenuItem registToolStripMenuItem;
 		private ToolStripSeparator toolStripSeparator2;
 		private ToolStripMenuItem exitToolStripMenuItem;
@@ -171,9 +171,9 @@ namespace Evretix.Client.pdftoflash
 		private DataGridViewImageColumn dataGridViewImageColumn1;
 		private DataColumn dataColumn1;
 		private DataColumn dataColumn2;
-		private ContextMenuStrip contextMenuStrip2;
+		private ContextMenuStrip rowContextMenuStrip;
 		private ToolStripMenuItem openToolStripMenuItem;
-		private ToolStripMenuItem toolStripMenuItem3;
+		private ToolStripMenuItem deleteToolStripMenuItem;
 		private ToolStripMenuItem customizeToolStripMenuItem;
 		private ToolStripMenuItem clearAllToolStripMenuItem;
 		private DataGridViewCheckBoxColumn CItem;
@@ -211,7 +211,7 @@ namespace Evretix.Client.pdftoflash
 			DataGridViewCellStyle dataGridViewCellStyle6 = new DataGridViewCellStyle();
 			DataGridViewCellStyle dataGridViewCellStyle7 = new DataGridViewCellStyle();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Evretix.Client.pdftoflash.MainForm));
-			this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+			this.mainContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.helpToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
 			this.supportToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
@@ -220,13 +220,13 @@ namespace Evretix.Client.pdftoflash
 			this.updateProductToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
 			this.aboutToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-			this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+			this.purchaseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.registToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
 			this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.contextMenuStrip2 = new System.Windows.Forms.ContextMenuStrip(this.components);
+			this.rowContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.openToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
+			this.deleteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.customizeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.clearAllToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.bsMaster = new System.Windows.Forms.BindingSource(this.components);
@@ -273,8 +273,8 @@ namespace Evretix.Client.pdftoflash
 			this.OutputPath_label = new Evretix.Controls.DRMLabel();
 			this.OutputPath_Edt = new Evretix.Controls.newTextBox();
 			((System.ComponentModel.ISupportInitialize)(this.pic_main)).BeginInit();
-			this.contextMenuStrip1.SuspendLayout();
-			this.contextMenuStrip2.SuspendLayout();
+			this.mainContextMenuStrip.SuspendLayout();
+			this.rowContextMenuStrip.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.bsMaster)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.dsData)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.dtList)).BeginInit();
@@ -283,18 +283,18 @@ namespace Evretix.Client.pdftoflash
 			((System.ComponentModel.ISupportInitialize)(this.dataGridViewC1)).BeginInit();
 			this.SuspendLayout();
 			// 
-			// contextMenuStrip1
+			// mainContextMenuStrip
 			// 
-			this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.mainContextMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.helpToolStripMenuItem,
             this.toolStripSeparator1,
-            this.toolStripMenuItem1,
+            this.purchaseToolStripMenuItem,
             this.registToolStripMenuItem,
             this.toolStripSeparator2,
             this.exitToolStripMenuItem});
-			this.contextMenuStrip1.Name = "contextMenuStrip1";
-			this.contextMenuStrip1.ShowImageMargin = false;
-			this.contextMenuStrip1.Size = new System.Drawing.Size(104, 104);
+			this.mainContextMenuStrip.Name = "mainContextMenuStrip";
+			this.mainContextMenuStrip.ShowImageMargin = false;
+			this.mainContextMenuStrip.Size = new System.Drawing.Size(104, 104);
 			// 
 			// helpToolStripMenuItem
 			// 
@@ -354,12 +354,12 @@ namespace Evretix.Client.pdftoflash
 			this.toolStripSeparator1.Name = "toolStripSeparator1";
 			this.toolStripSeparator1.Size = new System.Drawing.Size(100, 6);
 			// 
-			// toolStripMenuItem1
+			// purchaseToolStripMenuItem
 			// 
-			this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-			this.toolStripMenuItem1.Size = new System.Drawing.Size(103, 22);
-			this.toolStripMenuItem1.Text = "Purchase";
-			this.toolStripMenuItem1.Click += new System.EventHandler(this.Purchase_IB_Click);
+			this.purchaseToolStripMenuItem.Name = "purchaseToolStripMenuItem";
+			this.purchaseToolStripMenuItem.Size = new System.Drawing.Size(103, 22);
+			this.purchaseToolStripMenuItem.Text = "Purchase";
+			this.purchaseToolStripMenuItem.Click += new System.EventHandler(this.Purchase_IB_Click);
 			// 
 			// registToolStripMenuItem
 			// 
@@ -380,15 +380,15 @@ namespace Evretix.Client.pdftoflash
 			this.exitToolStripMenuItem.Text = "Exit";
 			this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
 			// 
-			// contextMenuStrip2
+			// rowContextMenuStrip
 			// 
-			this.contextMenuStrip2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.rowContextMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.openToolStripMenuItem,
-            this.toolStripMenuItem3,
+            this.deleteToolStripMenuItem,
             this.customizeToolStripMenuItem,
             this.clearAllToolStripMenuItem});
-			this.contextMenuStrip2.Name = "contextMenuStrip2";
-			this.contextMenuStrip2.Size = new System.Drawing.Size(137, 92);
+			this.rowContextMenuStrip.Name = "rowContextMenuStrip";
+			this.rowContextMenuStrip.Size = new System.Drawing.Size(137, 92);
 			// 
 			// openToolStripMenuItem
 			// 
@@ -397,12 +397,12 @@ namespace Evretix.Client.pdftoflash
 			this.openToolStripMenuItem.Text = "Open";
 			this.openToolStripMenuItem.Click += new System.EventHandler(this.openToolStripMenuItem_Click);
 			// 
-			// toolStripMenuItem3
+			// deleteToolStripMenuItem
 			// 
-			this.toolStripMenuItem3.Name = "toolStripMenuItem3";
-			this.toolStripMenuItem3.Size = new System.Drawing.Size(136, 22);
-			this.toolStripMenuItem3.Text = "Delete";
-			this.toolStripMenuItem3.Click += new System.EventHandler(this.toolStripMenuItem3_Click);
+			this.deleteToolStripMenuItem.Name = "deleteToolStripMenuItem";
+			this.deleteToolStripMenuItem.Size = new System.Drawing.Size(136, 22);
+			this.deleteToolStripMenuItem.Text = "Delete";
+			this.deleteToolStripMenuItem.Click += new System.EventHandler(this.deleteToolStripMenuItem_Click);
 			// 
 			// customizeToolStripMenuItem
 			// 
@@ -890,7 +890,7 @@ namespace Evretix.Client.pdftoflash
             this.CTotalPages,
             this.CSelectPages,
             this.XFactSize});
-			this.dataGridViewC1.ContextMenuStrip = this.contextMenuStrip2;
+			this.dataGridViewC1.ContextMenuStrip = this.rowContextMenuStrip;
 			this.dataGridViewC1.DefaultRowColor = System.Drawing.Color.Empty;
 			this.dataGridViewC1.DividinglineColor = System.Drawing.Color.Empty;
 			this.dataGridViewC1.EnableHeadersVisualStyles = false;
@@ -1108,8 +1108,8 @@ namespace Evretix.Client.pdftoflash
 			this.Controls.SetChildIndex(this.OutputPath_label, 0);
 			this.Controls.SetChildIndex(this.OutputPath_Edt, 0);
 			((System.ComponentModel.ISupportInitialize)(this.pic_main)).EndInit();
-			this.contextMenuStrip1.ResumeLayout(false);
-			this.contextMenuStrip2.ResumeLayout(false);
+			this.mainContextMenuStrip.ResumeLayout(false);
+			this.rowContextMenuStrip.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.bsMaster)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.dsData)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.dtList)).EndInit();
@@ -1129,7 +1129,7 @@ namespace Evretix.Client.pdftoflash
             //弹出菜单按钮;
             if (e.Button == MouseButtons.Left)
             {
-                contextMenuStrip1.Show(this.PointToScreen(MainMenu_Btn.Location).X,
+                mainContextMenuStrip.Show(this.PointToScreen(MainMenu_Btn.Location).X,
                                               this.PointToScreen(MainMenu_Btn.Location).Y + MainMenu_Btn.Height);
             }
         }
@@ -1264,7 +1264,7 @@ namespace Evretix.Client.pdftoflash
         /// <param name="e">e</param>
         private void Customize_Btn_Click(object sender, EventArgs e)
         {
-            if (dataGridViewC1.SelectedRows.Count == 0 || dataGridViewC1.SelectedRows.Count <= 0)
+            if (dataGridViewC1.SelectedRows.Count == 0)
             {
                 return;
             }
@@ -1291,13 +1291,12 @@ namespace Evretix.Client.pdftoflash
                 ParamLists.PDFCount = count;
             }
             //当前设置的页面设置值置于默认
-            int flagValue = 0;
-            PdfView.setProcessStopFlags(flagValue);
+            PdfView.setProcessStopFlags(0);
 
             FrmCustomize frmcustomize = new FrmCustomize();
             frmcustomize.objMain = this;
-            var var = from o in ParamLists.listPDFInfo where o.filePath.Equals(dataGridViewC1.CurrentRow.Cells["CFileName"].Value.ToString()) select o;
-            foreach (ParamLists.PDFInfo parampdfinfo in var)
+            var matches = from o in ParamLists.listPDFInfo where o.filePath.Equals(dataGridViewC1.CurrentRow.Cells["CFileName"].Value.ToString()) select o;
+            foreach (ParamLists.PDFInfo parampdfinfo in matches)
             {
                 frmcustomize.CurrentPreviewPDF = parampdfinfo;
             }
@@ -1309,8 +1308,7 @@ namespace Evretix.Client.pdftoflash
         private void Turn_Btn_Click(object sender, EventArgs e)
         {
             int count = 0;
-            int flagValue = 0;
-            PdfView.setProcessStopFlags(flagValue);
+            PdfView.setProcessStopFlags(0);
             ParamLists.listPDFInfo = new List<ParamLists.PDFInfo>();
             for (int j = 0; j < dataGridViewC1.Rows.Count; j++)
             {
@@ -1336,7 +1334,7 @@ namespace Evretix.Client.pdftoflash
             PdfView.FPMUIGroupOption groupOption = new PdfView.FPMUIGroupOption();
             for (int i = 0; i < ParamLists.listPDFInfo.Count; i++)
             {
-                if (ParamLists.dicPDFSetting.Keys.Contains(ParamLists.listPDFInfo[i].filePath) && ParamLists.dicPDFSetting[ParamLists.listPDFInfo[i].filePath.ToString()].isDefault)
+                if (ParamLists.dicPDFSetting.Keys.Contains(ParamLists.listPDFInfo[i].filePath) && ParamLists.dicPDFSetting[ParamLists.listPDFInfo[i].filePath].isDefault)
                 {
                     pdfGroup = ParamLists.dicPDFGroup[ParamLists.listPDFInfo[i].filePath];
                     groupOption = pdfGroup.GroupOption;
@@ -1354,7 +1352,7 @@ namespace Evretix.Client.pdftoflash
                     {
                         ParamLists.dicPDFGroup.Remove(ParamLists.listPDFInfo[j].filePath);
                     }
-                    string outputname = Path.GetFileNameWithoutExtension(ParamLists.listPDFInfo[j].filePath).ToString().Replace(" ", "") + @".swf";
+                    string outputname = Path.GetFileNameWithoutExtension(ParamLists.listPDFInfo[j].filePath).Replace(" ", "") + @".swf";
                     if (pdfGroup.isPageFilp)
                     {
                         string dirName = ParamLists.PageFlipViewPath + @"\" + Path.GetFileNameWithoutExtension(ParamLists.listPDFInfo[j].filePath) + "_" + DateTime.Now.ToString("yyyy-MM-dd HHmmss");
@@ -1363,15 +1361,15 @@ namespace Evretix.Client.pdftoflash
                         //获取包装参数
                         PdfView.FPMUIPageFlipOption pageFlipBoxOption = (PdfView.FPMUIPageFlipOption)Marshal.PtrToStructure(
                             pdfGroup.GroupOption.pageFlipOption, typeof(PdfView.FPMUIPageFlipOption));
-                        string backgroun = ColorTranslator.ToHtml(Color.FromArgb(pageFlipBoxOption.interBackgroundR, pageFlipBoxOption.interBackgroundG, pageFlipBoxOption.interBackgroundB));
+                        string background = ColorTranslator.ToHtml(Color.FromArgb(pageFlipBoxOption.interBackgroundR, pageFlipBoxOption.interBackgroundG, pageFlipBoxOption.interBackgroundB));
                         string HtmlStackStr = "<html xmlns=\"http://www.w3.org/1999/xhtml\" xml:lang=\"zh_cn\" lang=\"zh_cn\">"
                                             + "\r\n<head>\r\n<meta http-equiv=\"Content-Type\" content=\"text/html; charset=utf-8\">"
                                             + "\r\n<title>main</title>\r\n<script src=\"swfobject.js\" language=\"javascript\"></script>"
-                                            + "\r\n</head>\r\n<body bgcolor=\"" + backgroun + "\" style=\"margin:0; padding:0;\">\r\n<div class=\"extplayer\">  "
+                                            + "\r\n</head>\r\n<body bgcolor=\"" + background + "\" style=\"margin:0; padding:0;\">\r\n<div class=\"extplayer\">  "
                                             + "\r\n\t<div align=\"center\" id=\"flashcontent\"></div>\r\n</div>\r\n\r\n"
                                             + "<script type=\"text/javascript\">\r\nswfobject.embedSWF(\""
                                             + outputname + "\", \"flashcontent\", \"100%\", \"100%\", \"9.0.0\", null\r\n\t, null\r\n\t, {wmode:\"window\",quality:\"high\", allowFullScreen:\"true\", allowScriptAccess:\"sameDomain\"}\r\n\t, {id:\"player\"});\r\n</script>\r\n\r\n</body></html>";
-                        FileInfo file = new FileInfo(dirName + "\\" + Path.GetFileNameWithoutExtension(ParamLists.listPDFInfo[j].filePath).ToString().Replace(" ", "") + @".html");
+                        FileInfo file = new FileInfo(dirName + "\\" + Path.GetFileNameWithoutExtension(ParamLists.listPDFInfo[j].filePath).Replace(" ", "") + @".html");
                         using (FileStream fs = file.Create())
                         {
                             StreamWriter sw = new StreamWriter(fs, Encoding.GetEncoding("utf-8"));
@@ -1389,16 +1387,16 @@ namespace Evretix.Client.pdftoflash
                         ParamLists.CopyDirectory(new DirectoryInfo(strOutDirPath), new DirectoryInfo(dirName));
                         PdfView.FPMUIViewerOption viewoption = (PdfView.FPMUIViewerOption)Marshal.PtrToStructure(
                             pdfGroup.GroupOption.slideOption, typeof(PdfView.FPMUIViewerOption));
-                        string backgroun = ColorTranslator.ToHtml(Color.FromArgb(viewoption.backgroundR, viewoption.backgroundG, viewoption.backgroundB));
+                        string background = ColorTranslator.ToHtml(Color.FromArgb(viewoption.backgroundR, viewoption.backgroundG, viewoption.backgroundB));
                         string htmlStackStr = "<html xmlns=\"http://www.w3.org/1999/xhtml\" xml:lang=\"zh_cn\" lang=\"zh_cn\">"
                                             + "\r\n<head>\r\n<meta http-equiv=\"Content-Type\" content=\"text/html; charset=utf-8\">"
                                             + "\r\n<title>main</title>\r\n<script src=\"swfobject.js\" language=\"javascript\"></script>"
                                             + "\r\n</head>\r\n<body bgcolor=\""
-                                            + backgroun + "\" style=\"margin:0; padding:0;\">\r\n<div class=\"extplayer\">  "
+                                            + background + "\" style=\"margin:0; padding:0;\">\r\n<div class=\"extplayer\">  "
                                             + "\r\n\t<div align=\"center\" id=\"flashcontent\"></div>\r\n</div>\r\n\r\n"
                                             + "<script type=\"text/javascript\">\r\nswfobject.embedSWF(\""
                                             + outputname+ "\", \"flashcontent\", \"100%\", \"100%\", \"9.0.0\", null\r\n\t, null\r\n\t, {wmode:\"window\",quality:\"high\", allowFullScreen:\"true\", allowScriptAccess:\"sameDomain\"}\r\n\t, {id:\"player\"});\r\n</script>\r\n\r\n</body></html>";
-                        FileInfo file = new FileInfo(dirName + "\\" + Path.GetFileNameWithoutExtension(ParamLists.listPDFInfo[j].filePath).ToString().Replace(" ", "") + @".html");
+                        FileInfo file = new FileInfo(dirName + "\\" + Path.GetFileNameWithoutExtension(ParamLists.listPDFInfo[j].filePath).Replace(" ", "") + @".html");
                         using (FileStream fs = file.Create())
                         {
                             StreamWriter sw = new StreamWriter(fs, Encoding.GetEncoding("utf-8"));
@@ -1423,7 +1421,7 @@ namespace Evretix.Client.pdftoflash
                     pdf_option.thumbnailHeight = 1642;
                     pdf_option.pdfFileSize = 0;
                     var result = ParamLists.dicPDFPWD.Keys;
-                    string value = result.SingleOrDefault(k => k == ParamLists.listPDFInfo[j].filePath.ToString());
+                    string value = result.SingleOrDefault(k => k == ParamLists.listPDFInfo[j].filePath);
                     if (value != null)
                     {
                         pdf_option.ownerPassword = ParamLists.dicPDFPWD[ParamLists.listPDFInfo[j].filePath];
@@ -1490,41 +1488,40 @@ namespace Evretix.Client.pdftoflash
             myOpenFileDialog.Filter = "PDF Files(*.pdf)|*.pdf";
             if (myOpenFileDialog.ShowDialog() == DialogResult.OK)
             {
-                SelectFilePath = myOpenFileDialog.FileNames[0].ToString().Remove(myOpenFileDialog.FileNames[0].ToString().LastIndexOf(Path.DirectorySeparatorChar));
+                SelectFilePath = myOpenFileDialog.FileNames[0].Remove(myOpenFileDialog.FileNames[0].LastIndexOf(Path.DirectorySeparatorChar));
                 for (int i = 0; i < myOpenFileDialog.FileNames.Length; ++i)
                 {
-                    int tmp = myOpenFileDialog.FileNames[i].ToString().IndexOf("'");
-                    int tmp2 = myOpenFileDialog.FileNames[i].ToString().IndexOf("/");
-                    int tmp3 = myOpenFileDialog.FileNames[i].ToString().IndexOf("?");
-                    int tmp4 = myOpenFileDialog.FileNames[i].ToString().IndexOf("*");
+                    int tmp = myOpenFileDialog.FileNames[i].IndexOf("'");
+                    int tmp2 = myOpenFileDialog.FileNames[i].IndexOf("/");
+                    int tmp3 = myOpenFileDialog.FileNames[i].IndexOf("?");
+                    int tmp4 = myOpenFileDialog.FileNames[i].IndexOf("*");
                     if (tmp > 0 || tmp2 > 0 || tmp3 > 0 || tmp4 > 0)
                     {
-                        lstFileBadName.Add(Path.GetFileName(myOpenFileDialog.FileNames[i].ToString()));
+                        lstFileBadName.Add(Path.GetFileName(myOpenFileDialog.FileNames[i]));
                         continue;
                     }
-                    DataRow[] drIsExist = dsData.Tables["dtList"].Select(("FileName='" + myOpenFileDialog.FileNames[i].ToString() + "'"));
+                    DataRow[] drIsExist = dsData.Tables["dtList"].Select(("FileName='" + myOpenFileDialog.FileNames[i] + "'"));
                     if (drIsExist.Length > 0)
                     {
                         //文件已添加
-                        lstFileExist.Add(Path.GetFileName(myOpenFileDialog.FileNames[i].ToString()));
+                        lstFileExist.Add(Path.GetFileName(myOpenFileDialog.FileNames[i]));
                         continue;
                     }
 
-                    IntPtr pathPtr = new IntPtr(Marshal.SizeOf(typeof(char)));
-                    pathPtr = Marshal.StringToHGlobalAnsi(myOpenFileDialog.FileNames[i]);
+                    IntPtr pathPtr = Marshal.StringToHGlobalAnsi(myOpenFileDialog.FileNames[i]);
                     int nFlags = PdfView.checkPdf(pathPtr);
                     bool needAddfile = false;
                     bool isNeedPWD = false;
                     switch (nFlags)
                     {
                         case PdfView.NativeConstants.errOpenFile:
-                            lstFileName.Add(Path.GetFileName(myOpenFileDialog.FileNames[i].ToString()));
+                            lstFileName.Add(Path.GetFileName(myOpenFileDialog.FileNames[i]));
                             needAddfile = false;
                             isNeedPWD = false;
                             break;
                         case PdfView.NativeConstants.errFileIO:
                             //文件IO 错误
-                            lstFileIOName.Add(Path.GetFileName(myOpenFileDialog.FileNames[i].ToString()));
+                            lstFileIOName.Add(Path.GetFileName(myOpenFileDialog.FileNames[i]));
                             needAddfile = false;
                             isNeedPWD = false;
                             break;
@@ -1533,7 +1530,7 @@ namespace Evretix.Client.pdftoflash
                         case PdfView.NativeConstants.errNone: needAddfile = true; isNeedPWD = false;           // 次文件是一份 加密的文档 其中仅付OwnerPassword授权(无需密码) 246
                             break;
                         case PdfView.NativeConstants.errFile:
-                            lstFileName.Add(Path.GetFileName(myOpenFileDialog.FileNames[i].ToString()));
+                            lstFileName.Add(Path.GetFileName(myOpenFileDialog.FileNames[i]));
                             needAddfile = false;
                             isNeedPWD = false;
                             break;           // DLL内部部分 file.IsClear参数分析出现异常 242
@@ -1616,16 +1613,16 @@ namespace Evretix.Client.pdftoflash
             RefeshDataGridView();
             if (dsData.Tables["dtList"].Rows.Count != 0)
             {
-                int with = 0;
+                int buttonX = 0;
                 if (dataGridViewC1.Rows.Count >= 15)
                 {
-                    with = dataGridViewC1.Width - 17 - 32 + 12;
+                    buttonX = dataGridViewC1.Width - 17 - 32 + 12;
                 }
                 else
                 {
-                    with = dataGridViewC1.Width - 32;
+                    buttonX = dataGridViewC1.Width - 32;
                 }
-                SelectPages_Btn.Location = new Point(with, 23);
+                SelectPages_Btn.Location = new Point(buttonX, 23);
                 SelectPages_Btn.Parent = dataGridViewC1;
                 SelectPages_Btn.Visible = true;
                 Turn_Btn.Enabled = true;
@@ -1906,22 +1903,22 @@ namespace Evretix.Client.pdftoflash
                         string[] startEndArray = perPages.Split('-');
                         if (startEndArray != null && startEndArray.Length >= 2 && int.TryParse(startEndArray[0], out pageStart) && int.TryParse(startEndArray[1], out pageEnd))
                         {
-                            Point pionline;
+                            Point pageRange;
                             if (pageStart < pageEnd)
                             {
-                                pionline = new Point(pageStart, pageEnd);
+                                pageRange = new Point(pageStart, pageEnd);
                             }
                             else
                             {
-                                pionline = new Point(pageEnd, pageStart);
+                                pageRange = new Point(pageEnd, pageStart);
                             }
-                            if (pionline.Y > pageMaxNum)
+                            if (pageRange.Y > pageMaxNum)
                             {
-                                pionline.Y = pageMaxNum;
+                                pageRange.Y = pageMaxNum;
                             }
-                            if (pionline.X <= pageMaxNum)
+                            if (pageRange.X <= pageMaxNum)
                             {
-                                lstPagesNumber.Add(pionline);
+                                lstPagesNumber.Add(pageRange);
                             }
                         }
                     }
@@ -1976,21 +1973,21 @@ namespace Evretix.Client.pdftoflash
                 }
             }
 
-            bool b = true;
-            foreach (Point pionline in lstPagesNumber)
+            bool isFirst = true;
+            foreach (Point pageRange in lstPagesNumber)
             {
-                if (!b)
+                if (!isFirst)
                 {
                     retPagesString += ",";
                 }
-                b = false;
-                if (pionline.Y > pionline.X)
+                isFirst = false;
+                if (pageRange.Y > pageRange.X)
                 {
-                    retPagesString += pionline.X + "-" + pionline.Y;
+                    retPagesString += pageRange.X + "-" + pageRange.Y;
                 }
                 else
                 {
-                    retPagesString += pionline.X;
+                    retPagesString += pageRange.X;
                 }
             }
             return retPagesString;
@@ -2010,7 +2007,7 @@ namespace Evretix.Client.pdftoflash
             }
         }
 
-        private void toolStripMenuItem3_Click(object sender, EventArgs e)
+        private void deleteToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (dataGridViewC1.SelectedRows == null || dataGridViewC1.SelectedRows.Count <= 0)
             {
@@ -2125,14 +2122,14 @@ namespace Evretix.Client.pdftoflash
             //添加选择框
             if (e.Button == MouseButtons.Left)
             {
-                int with = 0;
+                int buttonX = 0;
                 if (dataGridViewC1.Rows.Count >= 15)
                 {
-                    with = dataGridViewC1.Width - 17 - 32 + 12;
+                    buttonX = dataGridViewC1.Width - 17 - 32 + 12;
                 }
                 else
                 {
-                    with = dataGridViewC1.Width - 32;
+                    buttonX = dataGridViewC1.Width - 32;
                 }
 
                 if (e.Y / 23 > dataGridViewC1.Rows.Count)
@@ -2141,13 +2138,13 @@ namespace Evretix.Client.pdftoflash
                 }
                 if (e.Y < 23)
                 {
-                    SelectPages_Btn.Location = new Point(with, 23);
+                    SelectPages_Btn.Location = new Point(buttonX, 23);
                     SelectPages_Btn.Visible = true;
                     return;
                 }
 
                 int currentRow = e.Y % 23;
-                SelectPages_Btn.Location = new Point(with, e.Y - currentRow);
+                SelectPages_Btn.Location = new Point(buttonX, e.Y - currentRow);
                 SelectPages_Btn.Visible = true;
             }
             #endregion
@@ -2166,7 +2163,7 @@ namespace Evretix.Client.pdftoflash
             {
                 if (list[i].Length < 25)
                 {
-                    strMessage = strMessage + list[i].ToString() + "\n\r";
+                    strMessage = strMessage + list[i] + "\n\r";
                     continue;
                 }
                 intLength = list[i].Length % 25;
@@ -2181,7 +2178,7 @@ namespace Evretix.Client.pdftoflash
                 {
                     for (int j = 0; j < list[i].Length / 25; j++)
                     {
-                        strMessage = strMessage + list[i].Substring(j == 0 ? j * 25 : j * 25, 25) + "\n\r";
+                        strMessage = strMessage + list[i].Substring(j * 25, 25) + "\n\r";
                     }
                     strMessage = strMessage + list[i].Substring(list[i].Length - intLength, intLength) + "\n\r";
                 }
@@ -2195,11 +2192,11 @@ namespace Evretix.Client.pdftoflash
             FormHand = Handle;
             TFormLoad.Start();
             //检查更新
-            ReadDelegate rd = new ReadDelegate(FillDataTable);
+            ReadDelegate rd = new ReadDelegate(CheckUpdateOnLoad);
             rd.BeginInvoke(null, null);
         }
 
-        private void FillDataTable()
+        private void CheckUpdateOnLoad()
         {
             if (SysUp.NeedUpdate())
             {
@@ -2310,7 +2307,7 @@ namespace Evretix.Client.pdftoflash
 
         }
 
-        private bool softType = false;
+        private bool sortDescending = false;
         private void dataGridViewC1_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (e.ColumnIndex == 5)
@@ -2323,7 +2320,7 @@ namespace Evretix.Client.pdftoflash
                     ShowSoft_PicBox.Size = new System.Drawing.Size(8, 7);
                     DataView dv = dt.DefaultView;
                     string strSortString = "";
-                    if (softType)
+                    if (sortDescending)
                     {
                         strSortString = "FactSize DESC";
                         this.ShowSoft_PicBox.Image = Resources.down_arrow;
@@ -2337,12 +2334,12 @@ namespace Evretix.Client.pdftoflash
                     dv.Sort = strSortString;
 
                     dataGridViewC1.DataSource = dt;
-                    softType = !softType;
+                    sortDescending = !sortDescending;
                 }
             }
             else
             {
-                softType = false;
+                sortDescending = false;
                 ShowSoft_PicBox.Visible = false;
             }
         }
@@ -2356,13 +2353,13 @@ namespace Evretix.Client.pdftoflash
 
         }
 
-        private int startX, StartY;
+        private int startX, startY;
         private void Label_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
                 startX = e.X;
-                StartY = e.Y;
+                startY = e.Y;
             }
         }
 
@@ -2371,7 +2368,7 @@ namespace Evretix.Client.pdftoflash
             if (e.Button == MouseButtons.Left)
             {
                 this.Left += e.X - startX;
-                this.Top += e.Y - StartY;
+                this.Top += e.Y - startY;
             }
         }
         #endregion
