@@ -28,16 +28,16 @@ namespace Evretix.Client.pdftoflash
         {
            // Background colours are stored as separate R, G and B bytes, while text and icon
            // colours below are stored as packed ARGB.
-           Color c1 =ColorTranslator.FromHtml("#d1dce3");
-            PageFlipViewOption.outerBackgroundR = c1.R;
-            PageFlipViewOption.outerBackgroundG = c1.G;
-            PageFlipViewOption.outerBackgroundB = c1.B;
+           Color outerBackground =ColorTranslator.FromHtml("#d1dce3");
+            PageFlipViewOption.outerBackgroundR = outerBackground.R;
+            PageFlipViewOption.outerBackgroundG = outerBackground.G;
+            PageFlipViewOption.outerBackgroundB = outerBackground.B;
 
 
-            Color c4 =ColorTranslator.FromHtml("#eefcff");
-            PageFlipViewOption.interBackgroundR = c4.R;
-            PageFlipViewOption.interBackgroundG = c4.G;
-            PageFlipViewOption.interBackgroundB = c4.B;
+            Color interBackground =ColorTranslator.FromHtml("#eefcff");
+            PageFlipViewOption.interBackgroundR = interBackground.R;
+            PageFlipViewOption.interBackgroundG = interBackground.G;
+            PageFlipViewOption.interBackgroundB = interBackground.B;
 
             // ToArgb packs alpha into the top byte, so an opaque colour such as #ffffff becomes
             // 0xFFFFFFFF once cast to uint.
@@ -113,11 +113,10 @@ namespace Evretix.Client.pdftoflash
 
             // The SWF name drops all spaces from the PDF name, so "My Book.pdf" becomes
             // "MyBook.swf"; the HTML page below must use this same name to embed the book.
-            string htmlFileName = (Path.GetFileNameWithoutExtension((CurrentPreviewPDF.filePath).ToString())).Replace(" ", "") + ".swf";
+            string swfFileName = Path.GetFileNameWithoutExtension(CurrentPreviewPDF.filePath).Replace(" ", "") + ".swf";
             PdfView.FPMUIGroupOption FPMUI_PDFGroup = new PdfView.FPMUIGroupOption();
             // Create the FPMUIGroupOption
-            PdfView.FPMUIGroupOption option;
-            option = new PdfView.FPMUIGroupOption();
+            PdfView.FPMUIGroupOption option = new PdfView.FPMUIGroupOption();
             // The buffer only holds a blank structure for createGroupOption to start from; the
             // returned pointer, not this buffer, is the one that gets written back at the end.
             IntPtr optionPtr = Marshal.AllocHGlobal(Marshal.SizeOf(option));
@@ -125,20 +124,19 @@ namespace Evretix.Client.pdftoflash
             IntPtr groupOption = PdfView.createGroupOption(ref optionPtr);
             // Edits below change only this managed copy until it is marshalled back to
             // groupOption.
-            FPMUI_PDFGroup = ((PdfView.FPMUIGroupOption)(Marshal.PtrToStructure(groupOption, typeof(PdfView.FPMUIGroupOption))));
+            FPMUI_PDFGroup = (PdfView.FPMUIGroupOption)Marshal.PtrToStructure(groupOption, typeof(PdfView.FPMUIGroupOption));
             FPMUI_PDFGroup.isPreview = 0; //Is it a preview? 0 : Mass-produced tools you can use this 1: Preview the program
             FPMUI_PDFGroup.registerType = ParamLists.IsRegist; //Register?
             FPMUI_PDFGroup.pdfNum = 1;//Set the number of PDF files you can use.
 
             // Creating a FPMUIGenerateOption
-            PdfView.FPMUIGenerateOption generateOption;
-            generateOption = new PdfView.FPMUIGenerateOption();
+            PdfView.FPMUIGenerateOption generateOption = new PdfView.FPMUIGenerateOption();
             IntPtr genOptionPtr = Marshal.AllocHGlobal(Marshal.SizeOf(generateOption));
             Marshal.StructureToPtr(generateOption, genOptionPtr, false);
             IntPtr genOption = PdfView.createGenerateOption(ref genOptionPtr);
             PdfView.FPMUIGenerateOption FPM_UI_Generate =
-                ((PdfView.FPMUIGenerateOption)(Marshal.PtrToStructure(genOption,
-                                                           typeof(PdfView.FPMUIGenerateOption))));
+                (PdfView.FPMUIGenerateOption)Marshal.PtrToStructure(genOption,
+                                                           typeof(PdfView.FPMUIGenerateOption));
             // The generate option records its owning group by pointer, so the group must be
             // created first.
             FPM_UI_Generate.groupOption = groupOption;
@@ -176,42 +174,31 @@ namespace Evretix.Client.pdftoflash
                      switch (e.Attribute("name").Value)
                      {
                          case "backgroundColor":
-                             // The same colour string is parsed once for each channel; all three
-                             // parses give the same result.
-                             Color tempColor = ColorTranslator.FromHtml(e.Value);
-                             PageFlipViewOption.outerBackgroundR = tempColor.R;
-                             Color tempColor2 = ColorTranslator.FromHtml(e.Value);
-                             PageFlipViewOption.outerBackgroundG = tempColor2.G;
-                             Color tempColor3 = ColorTranslator.FromHtml(e.Value);
-                             PageFlipViewOption.outerBackgroundB = tempColor3.B;
+                             Color outerBackground = ColorTranslator.FromHtml(e.Value);
+                             PageFlipViewOption.outerBackgroundR = outerBackground.R;
+                             PageFlipViewOption.outerBackgroundG = outerBackground.G;
+                             PageFlipViewOption.outerBackgroundB = outerBackground.B;
                              break;
                          case "interbackgroundColor":
-                             Color tempColor4 = ColorTranslator.FromHtml(e.Value);
-                             PageFlipViewOption.interBackgroundR = tempColor4.R;
-                             Color tempColor5 = ColorTranslator.FromHtml(e.Value);
-                             PageFlipViewOption.interBackgroundG = tempColor5.G;
-                             Color tempColor6 = ColorTranslator.FromHtml(e.Value);
-                             PageFlipViewOption.interBackgroundB = tempColor6.B;
+                             Color interBackground = ColorTranslator.FromHtml(e.Value);
+                             PageFlipViewOption.interBackgroundR = interBackground.R;
+                             PageFlipViewOption.interBackgroundG = interBackground.G;
+                             PageFlipViewOption.interBackgroundB = interBackground.B;
                              break;
                          case "headerTextColor":
-                             Color tempColor7 = ColorTranslator.FromHtml(e.Value);
-                             PageFlipViewOption.headerTextColor = (uint)tempColor7.ToArgb();
+                             PageFlipViewOption.headerTextColor = (uint)ColorTranslator.FromHtml(e.Value).ToArgb();
                              break;
                          case "headerTextShadowColor":
-                             Color tempColor8 = ColorTranslator.FromHtml(e.Value);
-                             PageFlipViewOption.headerTextShadowColor = (uint)tempColor8.ToArgb();
+                             PageFlipViewOption.headerTextShadowColor = (uint)ColorTranslator.FromHtml(e.Value).ToArgb();
                              break;
                          case "iconColor":
-                             Color tempColor9 = ColorTranslator.FromHtml(e.Value);
-                             PageFlipViewOption.iconColor = (uint)tempColor9.ToArgb();
+                             PageFlipViewOption.iconColor = (uint)ColorTranslator.FromHtml(e.Value).ToArgb();
                              break;
                          case "iconShadowColor":
-                             Color tempColor10 = ColorTranslator.FromHtml(e.Value);
-                             PageFlipViewOption.iconShadowColor = (uint)tempColor10.ToArgb();
+                             PageFlipViewOption.iconShadowColor = (uint)ColorTranslator.FromHtml(e.Value).ToArgb();
                              break;
                          case "pageSelectionColor":
-                             Color tempColor11 = ColorTranslator.FromHtml(e.Value);
-                             PageFlipViewOption.pageSelectionColor = (uint)tempColor11.ToArgb();
+                             PageFlipViewOption.pageSelectionColor = (uint)ColorTranslator.FromHtml(e.Value).ToArgb();
                              break;
                          case "sideWindowWidth":
                              PageFlipViewOption.sideWindowWidth = Convert.ToInt32(e.Value);
@@ -389,22 +376,19 @@ namespace Evretix.Client.pdftoflash
 
             #endregion
              // Generate FLIP SWF books
-             PdfView.FPMUIPageFlipOption pageflowOption;
-             pageflowOption = new PdfView.FPMUIPageFlipOption();
+             PdfView.FPMUIPageFlipOption pageflowOption = new PdfView.FPMUIPageFlipOption();
              IntPtr pageflowViewerOptionPtr = Marshal.AllocHGlobal(Marshal.SizeOf(pageflowOption));
              Marshal.StructureToPtr(pageflowOption, pageflowViewerOptionPtr, false);
 
             // FPMUIPageflipOption 
              IntPtr pageflowViewerOption = PdfView.createPageFlipViewerOption(pageflowViewerOptionPtr);
 
-             pageflowOption = (PdfView.FPMUIPageFlipOption)(Marshal.PtrToStructure(pageflowViewerOption,
-                                                       typeof(PdfView.FPMUIPageFlipOption)));
+             pageflowOption = (PdfView.FPMUIPageFlipOption)Marshal.PtrToStructure(pageflowViewerOption,
+                                                       typeof(PdfView.FPMUIPageFlipOption));
              // The page background colour comes from the outer background, so the HTML body
              // matches the book's stage colour.
              string color = ColorTranslator.ToHtml(Color.FromArgb(PageFlipViewOption.outerBackgroundR, PageFlipViewOption.outerBackgroundG, PageFlipViewOption.outerBackgroundB));
-             string[] targetDir_arr = { ParamLists.Convert, "\\", Path.GetFileNameWithoutExtension(CurrentPreviewPDF.filePath), "_", "" };
-             targetDir_arr[4] = DateTime.Now.ToString("yyyy-MM-dd HHmmss");
-             string targetDir = string.Concat(targetDir_arr);
+             string targetDir = ParamLists.Convert + "\\" + Path.GetFileNameWithoutExtension(CurrentPreviewPDF.filePath) + "_" + DateTime.Now.ToString("yyyy-MM-dd HHmmss");
 
 
              string targetImageDir = targetDir + "\\asset";
@@ -490,7 +474,7 @@ namespace Evretix.Client.pdftoflash
                  "\r\n</div>" +
                  "\r\n" +
                  "\r\n<script type=\"text/javascript\">" +
-                 "\r\nswfobject.embedSWF(\"" + htmlFileName + "\", \"flashcontent\", \"100%\", \"100%\", \"9.0.0\", null" +
+                 "\r\nswfobject.embedSWF(\"" + swfFileName + "\", \"flashcontent\", \"100%\", \"100%\", \"9.0.0\", null" +
                  "\r\n\t, null" +
                  "\r\n\t, {wmode:\"window\",quality:\"high\", allowFullScreen:\"true\", allowScriptAccess:\"sameDomain\"}" +
                  "\r\n\t, {id:\"player\"});" +
@@ -499,7 +483,7 @@ namespace Evretix.Client.pdftoflash
                  "\r\n</body></html>";
                  // The HTML file name uses the same space-stripping rule as the SWF, so "My
                  // Book.pdf" gives "MyBook.html".
-                 FileInfo fi = new FileInfo(targetDir + "\\" + ((Path.GetFileNameWithoutExtension(CurrentPreviewPDF.filePath)).ToString()).Replace(" ", "") + ".html");
+                 FileInfo fi = new FileInfo(targetDir + "\\" + Path.GetFileNameWithoutExtension(CurrentPreviewPDF.filePath).Replace(" ", "") + ".html");
                  FileStream fs = fi.Create();
                  using (StreamWriter sw = new StreamWriter(fs, Encoding.GetEncoding("utf-8")))
                  {
@@ -530,8 +514,7 @@ namespace Evretix.Client.pdftoflash
              Marshal.StructureToPtr(pageflowOption, pageflowViewerOption, true);
              //把重新设置之后的 FPMUIPageFlipOption写回内存 成功
 
-             PdfView.FPMUIPDFOption pdfOption;
-             pdfOption = new PdfView.FPMUIPDFOption();
+             PdfView.FPMUIPDFOption pdfOption = new PdfView.FPMUIPDFOption();
              IntPtr pdfOptionPtr = Marshal.AllocHGlobal(Marshal.SizeOf(pdfOption));
              Marshal.StructureToPtr(pdfOption, pdfOptionPtr, false);
              // The group's array of PDF options has 120 slots; only slot 0 is filled because
@@ -555,10 +538,10 @@ namespace Evretix.Client.pdftoflash
              FPMUI_PDFOption.thumbnailHeight = 1642;
 
              string keyValue;
-             var dicLength = ParamLists.dicPDFPWD.Keys;
+             var passwordFiles = ParamLists.dicPDFPWD.Keys;
              // Uses an exact, case-sensitive path match; SingleOrDefault gives null when no
              // password is stored, and the password is set only when the path is a key.
-             keyValue = (from k in dicLength where k == CurrentPreviewPDF.filePath.ToString() select k).SingleOrDefault();
+             keyValue = (from k in passwordFiles where k == CurrentPreviewPDF.filePath select k).SingleOrDefault();
              if (keyValue != null)
              {
                  FPMUI_PDFOption.ownerPassword = ParamLists.dicPDFPWD[CurrentPreviewPDF.filePath];
@@ -576,9 +559,9 @@ namespace Evretix.Client.pdftoflash
              #endregion
              {
 
-                 FPMUI_PDFGroup.outputFilename= (targetDir + "\\" + htmlFileName);
+                 FPMUI_PDFGroup.outputFilename= (targetDir + "\\" + swfFileName);
                  // The output path is also kept in ParamLists, along with the page-flip flag.
-                 ParamLists.OutPutFile = targetDir + "\\" + htmlFileName;
+                 ParamLists.OutPutFile = targetDir + "\\" + swfFileName;
                  ParamLists.isPageFlip = true;
                  FPMUI_PDFGroup.pdfOptions=pdf;
                  // No slide viewer is used, so its pointer is left null and only the page-flip
