@@ -84,22 +84,20 @@ namespace Evretix.Client.pdftoflash
             }
 
             //重组C字符串
-            IntPtr cptrd = new IntPtr(Marshal.SizeOf(typeof(char)));
-            // The earlier IntPtr value is overwritten; only these ANSI copies reach the native
-            // calls, so names or passwords outside the system code page are changed when copied.
-            cptrd = Marshal.StringToHGlobalAnsi(FileName);
+            // Only these ANSI copies reach the native calls, so names or passwords outside the
+            // system code page are changed when copied.
+            IntPtr fileNamePtr = Marshal.StringToHGlobalAnsi(FileName);
 
             //重组C密码
-            IntPtr Cptrps = new IntPtr(Marshal.SizeOf(typeof(char)));
-            Cptrps = Marshal.StringToHGlobalAnsi(PassWorld_Edt.Text);
+            IntPtr passwordPtr = Marshal.StringToHGlobalAnsi(PassWorld_Edt.Text);
 
             // The same password buffer is passed for both password arguments; any non-zero result
             // is treated as a wrong password and the dialog stays open.
-            int checkResult = PdfView.checkEncryption(cptrd, Cptrps, Cptrps);//检查PDF是否要密码
+            int checkResult = PdfView.checkEncryption(fileNamePtr, passwordPtr, passwordPtr);//检查PDF是否要密码
             if (checkResult != 0)
             {
-                Marshal.FreeHGlobal(cptrd);
-                Marshal.FreeHGlobal(Cptrps);
+                Marshal.FreeHGlobal(fileNamePtr);
+                Marshal.FreeHGlobal(passwordPtr);
                 MsgBox.Show("Information", "\r\n\r\nPDF file password is incorrect\rplease re-enter.", ShowMessage.MsgBtn.Confirm, ShowMessage.MsgPicBox.Warning);
                 return;
             }
@@ -107,9 +105,9 @@ namespace Evretix.Client.pdftoflash
             // valid.
             ParamLists.isCheckPdfPwd = true;
 
-            ParamLists.EncryPDFPagesCount = PdfView.getPdfPage(cptrd, Cptrps, Cptrps);
-            Marshal.FreeHGlobal(cptrd);
-            Marshal.FreeHGlobal(Cptrps);
+            ParamLists.EncryPDFPagesCount = PdfView.getPdfPage(fileNamePtr, passwordPtr, passwordPtr);
+            Marshal.FreeHGlobal(fileNamePtr);
+            Marshal.FreeHGlobal(passwordPtr);
             if (ParamLists.dicPDFPWD.Count > 0)
             {
                 // Removing and adding the same key leaves the count unchanged, so each pass just
@@ -144,7 +142,7 @@ namespace Evretix.Client.pdftoflash
         }
 
         private int startX;
-        private int StartY;
+        private int startY;
         private void Label_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
@@ -152,7 +150,7 @@ namespace Evretix.Client.pdftoflash
                 // Kept in label coordinates; MouseMove adds the offset from here to the form
                 // position so the borderless window follows the pointer.
                 startX = e.X;//得到前一个点的X坐标。
-                StartY = e.Y;//得到前一个点的Y坐标。
+                startY = e.Y;//得到前一个点的Y坐标。
             }
 
         }
@@ -163,7 +161,7 @@ namespace Evretix.Client.pdftoflash
             {
                 //修改窗体的位置以得到移动的效果。
                 this.Left += (e.X - startX);
-                this.Top += (e.Y - StartY);
+                this.Top += (e.Y - startY);
             }
         }
 	}

@@ -43,7 +43,7 @@ namespace Evretix.Client.pdftoflash
                 if (Dialog.ShowDialog().Equals(DialogResult.OK))
                 {
                     // Keep the chosen file's folder so the next dialog starts there.
-                    this.SelectFilePath = Dialog.FileNames[0].ToString().Remove(Dialog.FileNames[0].ToString().LastIndexOf(Path.DirectorySeparatorChar));
+                    this.SelectFilePath = Dialog.FileNames[0].Remove(Dialog.FileNames[0].LastIndexOf(Path.DirectorySeparatorChar));
                     // Overwrites an image with the same name already in the book's image folder; a
                     // copy error propagates to the caller.
                     File.Copy(Dialog.FileName, ParamLists.PageFlipViewImagePath + "\\" + Path.GetFileName(Dialog.FileName), true);
